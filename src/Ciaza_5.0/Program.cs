@@ -8,7 +8,6 @@ namespace Lormebex.Ciaza
         [STAThread]
         public static void Main()
         {
-            Application.EnableVisualStyles();
             Application.Run(new OknoGlowne());
         }
     }
