@@ -443,7 +443,7 @@ namespace Lormebex.Ciaza
 
         private void Opis_DataBadaniaChanged(Opis opis)
         {
-            if (this != null) DataBadania_ValueChanged(this, null);
+            DataBadania_ValueChanged(this, null);
         }
 
         private void DataNieznana_CheckedChanged(object sender, EventArgs e)
